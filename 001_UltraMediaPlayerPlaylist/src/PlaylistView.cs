@@ -195,12 +195,14 @@ namespace UltraMediaPlayer.Playlist
 			{
 				_searchText = this.txtSearch.Text;
 
+				// If nothing matches, no item stays selected.
+				_item = null;
+				this.ultraListView1.SelectedItems.Clear();
+
 				foreach (UltraListViewItem item in this.ultraListView1.Items)
 				{
 					if (item.Text.ToUpper().Contains(_searchText.ToUpper()))
 					{
-						// If nothing matches, _item keeps the match from the previous search, and
-						// that item is selected again.
 						_item = item;
 						break;
 					}
