@@ -74,8 +74,13 @@ namespace UltraMediaPlayer.Tests
         public void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                form.Close();
-            Application.DoEvents();
+                form.Dispose();
+            // Messages still queued for these windows must not reach the next test's windows.
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
         }
     }
 
