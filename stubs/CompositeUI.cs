@@ -133,8 +133,6 @@ namespace Microsoft.Practices.CompositeUI
         public NamedCollection<Command> Commands { get; private set; }
         public UIExtensionSiteCollection UIExtensionSites { get; private set; }
 
-        public event EventHandler Terminated;
-
         internal EventBroker.EventBroker Broker
         {
             get { return Parent != null ? Parent.Broker : (_broker ?? (_broker = new EventBroker.EventBroker())); }
@@ -201,16 +199,15 @@ namespace Microsoft.Practices.CompositeUI
                 if (disposable != null) disposable.Dispose();
             }
             if (Parent != null) Parent.WorkItems.Forget(this);
-            if (Terminated != null) Terminated(this, EventArgs.Empty);
         }
     }
 }
 
 namespace Microsoft.Practices.CompositeUI.EventBroker
 {
-    public enum PublicationScope { Global, WorkItem, Descendants }
+    public enum PublicationScope { Global }
 
-    public enum ThreadOption { Publisher, Background, UserInterface }
+    public enum ThreadOption { UserInterface }
 
     [AttributeUsage(AttributeTargets.Event)]
     public class EventPublicationAttribute : Attribute
@@ -386,8 +383,7 @@ namespace Microsoft.Practices.CompositeUI.SmartParts
 
     public interface ISmartPartInfo
     {
-        string Title { get; set; }
-        string Description { get; set; }
+        string Title { get; }
     }
 
     public interface ISmartPartInfoProvider

@@ -126,7 +126,6 @@ namespace Infragistics.Win.UltraWinListView
     {
         internal ColumnHeader Header = new ColumnHeader { Width = 100 };
 
-        public string Key { get { return Header.Name; } }
         public string Text { get { return Header.Text; } set { Header.Text = value; } }
         /// <summary>Format string applied to IFormattable values shown in this column.</summary>
         public string Format { get; set; }
@@ -518,8 +517,6 @@ namespace Infragistics.Win.UltraWinToolbars
     /// caption, checked state and (for a popup) its tools. Menus are read anew each time they open.</summary>
     public class UltraToolbarsManager : Component, ISupportInitialize
     {
-        public UltraToolbarsManager() { }
-
         public UltraToolbarsManager(IContainer container) { container.Add(this); }
 
         public event ToolClickEventHandler ToolClick;

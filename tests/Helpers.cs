@@ -21,6 +21,7 @@ namespace UltraMediaPlayer.Tests
         {
             Directory.CreateDirectory(Folder);
             UserConfig.Default.MainFolders = "";
+            UserConfig.Default.FileExtensions = (string)UserConfig.Default.Properties["FileExtensions"].DefaultValue;
         }
 
         public string File(string name, int bytes)

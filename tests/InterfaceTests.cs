@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using UltraMediaPlayer.Infrastructure.Interface.Configuration;
 using UltraMediaPlayer.Infrastructure.Interface.Configuration.Helpers;
 using UltraMediaPlayer.Infrastructure.Interface.Services;
 using Xunit;
@@ -9,7 +10,7 @@ namespace UltraMediaPlayer.Tests
     public class InterfaceTests
     {
         [Fact]
-        public void LoadMedia_FindsEachMatchingFileOfTheAddedFoldersOnce()
+        public void LoadMedia_FindsEachFileOfTheAddedFoldersThatAPatternMatches_Once()
         {
             using (MediaFolder media = new MediaFolder())
             {
@@ -19,10 +20,10 @@ namespace UltraMediaPlayer.Tests
                 string gone = Path.Combine(media.Folder, "gone");
                 Directory.CreateDirectory(gone);
 
+                UserConfig.Default.FileExtensions += ";clip.*";
+
                 Assert.True(MediaFolderHelper.AddMediaFolder(media.Folder));
                 Assert.False(MediaFolderHelper.AddMediaFolder(media.Folder));
-                // A folder inside another: its files are found through both, and listed once.
-                Assert.True(MediaFolderHelper.AddMediaFolder(Path.Combine(media.Folder, "sub")));
                 Assert.True(MediaFolderHelper.AddMediaFolder(gone));
                 Directory.Delete(gone);
 

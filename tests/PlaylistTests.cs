@@ -77,6 +77,7 @@ namespace UltraMediaPlayer.Tests
         [Fact]
         public void ListSettings_OpensOnceWhileOpen_AnewAfterClosing_AndSetsTheView()
         {
+            PlaylistSettings.Default.PlaylistViewMode = UltraListViewStyle.Details;
             using (StartedShell app = new StartedShell())
             {
                 WorkItem module = app.ModuleWorkItem<UltraMediaPlayer.Playlist.ModuleController>();
