@@ -177,9 +177,8 @@ namespace Microsoft.Practices.CompositeUI
 
         private object Resolve(Type type, ICustomAttributeProvider target)
         {
-            if (target.IsDefined(typeof(CreateNewAttribute), true)) return Items.AddNew(type);
-            if (typeof(WorkItem).IsAssignableFrom(type)) return this;
-            return typeof(ServiceCollection).GetMethod("Get").MakeGenericMethod(type).Invoke(Services, null);
+            // The project's only service dependency is the work item doing the build.
+            return target.IsDefined(typeof(CreateNewAttribute), true) ? Items.AddNew(type) : this;
         }
 
         internal void TearDown(object item)
