@@ -13,10 +13,12 @@ namespace UltraMediaPlayer.Infrastructure.Interface.Configuration
     {
         private PropertyGrid _grid = new PropertyGrid();
         private SmartPartInfo _info = new SmartPartInfo();
+        private SmartPartInfoProvider _infoProvider = new SmartPartInfoProvider();
         private ApplicationSettingsBase _settings;
 
         public ConfigurationView()
         {
+            _infoProvider.Items.Add(_info);
             _grid.Dock = DockStyle.Fill;
             _grid.PropertyValueChanged += delegate { _settings.Save(); };
             this.Controls.Add(_grid);
@@ -36,7 +38,7 @@ namespace UltraMediaPlayer.Infrastructure.Interface.Configuration
 
         public ISmartPartInfo GetSmartPartInfo(Type smartPartInfoType)
         {
-            return smartPartInfoType.IsInstanceOfType(_info) ? _info : null;
+            return _infoProvider.GetSmartPartInfo(smartPartInfoType);
         }
     }
 }
