@@ -186,7 +186,7 @@ namespace Infragistics.Win.UltraWinListView
 
         internal UltraListViewItem(string key, string text)
         {
-            Inner = new ListViewItem(text) { Name = key, Tag = this, ImageIndex = 0 };
+            Inner = new ListViewItem(text) { Name = key, Tag = this };
             Appearance = new Appearance();
         }
 
@@ -224,6 +224,7 @@ namespace Infragistics.Win.UltraWinListView
         public UltraListViewItem Add(string key, string text)
         {
             UltraListViewItem item = new UltraListViewItem(key, text);
+            item.Inner.ImageIndex = _owner.View == UltraListViewStyle.Thumbnails ? 0 : -1;
             _owner.List.Items.Add(item.Inner);
             return item;
         }
@@ -323,6 +324,21 @@ namespace Infragistics.Win.UltraWinListView
                 ImageList spacing = new ImageList { ImageSize = ViewSettingsThumbnails.ImageSize };
                 spacing.Images.Add(new Bitmap(1, 1));
                 List.LargeImageList = spacing;
+                foreach (ListViewItem inner in List.Items) inner.ImageIndex = 0;
+            }
+            else
+            {
+                // Each item's own image, large in Icons and Tiles, small in List and Details.
+                List.LargeImageList = new ImageList { ImageSize = new Size(32, 32), ColorDepth = ColorDepth.Depth32Bit };
+                List.SmallImageList = new ImageList { ImageSize = new Size(16, 16), ColorDepth = ColorDepth.Depth32Bit };
+                foreach (ListViewItem inner in List.Items)
+                {
+                    Image image = ((UltraListViewItem)inner.Tag).Appearance.Image as Image;
+                    inner.ImageIndex = image == null ? -1 : List.LargeImageList.Images.Count;
+                    if (image == null) continue;
+                    List.LargeImageList.Images.Add(image);
+                    List.SmallImageList.Images.Add(image);
+                }
             }
             switch (_view)
             {

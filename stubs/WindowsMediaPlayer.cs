@@ -181,6 +181,7 @@ namespace AxWMPLib
             cdromCollection = new WMPCdromCollection();
             BackColor = Color.Black;
             ForeColor = Color.White;
+            ResizeRedraw = true;
         }
 
         public WMPPlaylist currentPlaylist { get; private set; }
