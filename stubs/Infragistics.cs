@@ -317,7 +317,6 @@ namespace Infragistics.Win.UltraWinListView
         {
             bool thumbnails = _view == UltraListViewStyle.Thumbnails;
             List.OwnerDraw = thumbnails;
-            List.LargeImageList = null;
             if (thumbnails)
             {
                 // A blank image of the thumbnail size makes the list lay items out that far apart.
