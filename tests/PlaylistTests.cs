@@ -140,9 +140,10 @@ namespace UltraMediaPlayer.Tests
                 string video = media.Media(id + ".avi", "avi", 12);
                 string image = media.Media(id + ".jpg", "image2", 0);
                 string junk = media.File(id + ".mkv", 100);
-                // A cut-off video has no frame and is no image: its extension then fails at once.
+                // A video cut off after its headers has no frame and is no image: its extension then fails at once.
                 string cutClip = media.Media(id + "-cut.x" + id, "avi", 12);
-                File.WriteAllBytes(cutClip, File.ReadAllBytes(cutClip).Take(6000).ToArray());
+                byte[] clip = File.ReadAllBytes(cutClip);
+                File.WriteAllBytes(cutClip, clip.Take(System.Text.Encoding.ASCII.GetString(clip).IndexOf("movi") + 4).ToArray());
                 string longClip = media.Media(id + "-long.x" + id, "avi", 12);
 
                 foreach (string file in new[] { video, image })

@@ -22,7 +22,7 @@ namespace UltraMediaPlayer.Tests
             using (StartedShell app = new StartedShell())
             {
                 Assert.StartsWith("UltraMediaPlayer", app.Shell.Text);
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is UIElementViewerDialog && f.Visible);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is UIElementViewerDialog);
                 foreach (string site in new[] { "MainMenu", "MainToolbar", "MainStatus", "ViewPopup", "OptionsPopup" })
                     Assert.NotNull(app.RootWorkItem.UIExtensionSites[site]);
                 foreach (string workspace in new[] { "TabbedMDIWorkspace", "DockWorkspace", "ToolBarWorkspace" })

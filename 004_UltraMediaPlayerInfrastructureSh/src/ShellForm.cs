@@ -61,6 +61,7 @@ namespace UltraMediaPlayer.Infrastructure.Shell
                 {
                     components.Dispose();
                 }
+                uiElementViewerDialog1.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -452,7 +453,9 @@ namespace UltraMediaPlayer.Infrastructure.Shell
 
         private void ShellForm_Load(object sender, EventArgs e)
         {
-            uiElementViewerDialog1.Show();
+            // The UI element inspector is a debugging aid: it opens only under a debugger.
+            if (System.Diagnostics.Debugger.IsAttached)
+                uiElementViewerDialog1.Show();
         }
     }
 }

@@ -65,8 +65,8 @@ namespace UltraMediaPlayer.Playlist.Utilities
                     try
                     {
                         // StreamLength is in seconds; a position past the end moves 10 s before
-                        // it, e.g. length 120 with position 300 gives 110.
-                        if (_media.StreamLength < SnapshotPosition) SnapshotPosition = _media.StreamLength - 10;
+                        // it, e.g. length 120 with position 300 gives 110, and no earlier than the start.
+                        if (_media.StreamLength < SnapshotPosition) SnapshotPosition = Math.Max(0, _media.StreamLength - 10);
 
                         _media.WriteBitmapBits(SnapshotPosition, ImageWidth, ImageHeight, DestinationImageFile);
 
@@ -80,8 +80,9 @@ namespace UltraMediaPlayer.Playlist.Utilities
                         try
                         {
                             //It might just be an image then resize it and save 
-                            Bitmap newImage = new Bitmap(Image.FromFile(MediaFile), ImageWidth, ImageHeight);
-                            newImage.Save(DestinationImageFile);
+                            using (Image sourceImage = Image.FromFile(MediaFile))
+                            using (Bitmap newImage = new Bitmap(sourceImage, ImageWidth, ImageHeight))
+                                newImage.Save(DestinationImageFile);
                             theImage = Image.FromFile(DestinationImageFile);
                         }
                         catch (Exception e2)
