@@ -96,7 +96,7 @@ namespace UltraMediaPlayer.Playlist
 
         #region Command Handlers
         [CommandHandler("ShowPlaylistView")]
-        public void ShowVideoView(object sender, EventArgs e)
+        public void ShowPlaylistView(object sender, EventArgs e)
         {
             // Show comes before Activate so the view is in the workspace before it is made active.
             WorkItem.Workspaces[PlaylistSettings.Default.PlaylistViewWorkspace].Show(_playlistSmartPart);
@@ -107,7 +107,7 @@ namespace UltraMediaPlayer.Playlist
         #region EventBroker Event Handlers
 
         [EventSubscription("MediaReady", ThreadOption.UserInterface)]
-        public void onMediaChanged(object Sender, EventArgs<MediaCollection> e)
+        public void onMediaReady(object Sender, EventArgs<MediaCollection> e)
         {
             // For example, 12 files give "12 Media Files"; there is no singular form, so 1 gives
             // "1 Media Files".

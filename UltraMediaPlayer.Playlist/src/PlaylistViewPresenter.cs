@@ -29,7 +29,7 @@ namespace UltraMediaPlayer.Playlist
         private Hashtable _fileIcons = new Hashtable(); 
 
         [EventSubscription("MediaReady", ThreadOption.UserInterface)]
-        public void onMediaChanged(object Sender, EventArgs<MediaCollection> e)
+        public void onMediaReady(object Sender, EventArgs<MediaCollection> e)
         {
             base.View.LoadPlaylist(e.Data); 
         }
@@ -52,10 +52,10 @@ namespace UltraMediaPlayer.Playlist
             if (!_fileIcons.Contains(theFile.Extension))
             {
 
-                FileIcon ff = new FileIcon(theFile.FullName);
+                FileIcon fileIcon = new FileIcon(theFile.FullName);
                 // The FileIcon is disposed right after, so only the copied bitmap is kept.
-                _fileIcons.Add(theFile.Extension, ff.ShellIcon.ToBitmap().Clone()); //Have to use a copy here 
-                ff.Dispose();
+                _fileIcons.Add(theFile.Extension, fileIcon.ShellIcon.ToBitmap().Clone()); //Have to use a copy here 
+                fileIcon.Dispose();
             }
 
             theImage = _fileIcons[theFile.Extension] as Bitmap;

@@ -19,23 +19,23 @@ namespace UltraMediaPlayer.Playlist
         private UltraListView _list = null;
         private Hashtable _thumbs = new Hashtable();
 
-        public ThumbNailsDrawFilter(PlaylistViewPresenter p, UltraListView l)
+        public ThumbNailsDrawFilter(PlaylistViewPresenter presenter, UltraListView list)
         {
-            _presenter = p;
-            _list = l;
+            _presenter = presenter;
+            _list = list;
         }
 
         #region IUIElementDrawFilter Members
 
         public bool DrawElement(DrawPhase drawPhase, ref UIElementDrawParams drawParams)
         {
-            bool DefaultDraw = false;
+            bool handled = false;
 
             // In thumbnail view, returning true before the image phase suppresses the default item
             // image, leaving only the thumbnail drawn afterwards.
             if (_list.View == UltraListViewStyle.Thumbnails && drawPhase == DrawPhase.BeforeDrawImage && drawParams.Element is UltraListViewImageUIElement)
             {
-                DefaultDraw = true; 
+                handled = true; 
             }
             else if (_list.View == UltraListViewStyle.Thumbnails && drawPhase == DrawPhase.AfterDrawImage && drawParams.Element is UltraListViewIconicImageAreaUIElement)
             {
@@ -60,12 +60,12 @@ namespace UltraMediaPlayer.Playlist
                         drawParams.Graphics.DrawImage(theImage, r);
                     }
 
-                    DefaultDraw = true;
+                    handled = true;
                 }
 
             }
 
-            return DefaultDraw;
+            return handled;
         }
 
         public DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams)
