@@ -25,7 +25,7 @@ namespace UltraMediaPlayer.Playlist
 
             // The controller runs in its own child work item under the root, and Run must come
             // after AddNew, once the controller is set up.
-            ControlledWorkItem<ModuleController> mc = (this._rootWorkItem.WorkItems.AddNew<ControlledWorkItem<ModuleController>>());
+            ControlledWorkItem<ModuleController> mc = this._rootWorkItem.WorkItems.AddNew<ControlledWorkItem<ModuleController>>();
 
             //Start the workitem execution
             mc.Controller.Run();

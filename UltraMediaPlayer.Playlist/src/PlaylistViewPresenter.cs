@@ -47,8 +47,6 @@ namespace UltraMediaPlayer.Playlist
 
         public Bitmap GetIcon(FileInfo theFile)
         {
-            Bitmap theImage = null;
-
             if (!_fileIcons.Contains(theFile.Extension))
             {
 
@@ -58,9 +56,7 @@ namespace UltraMediaPlayer.Playlist
                 fileIcon.Dispose();
             }
 
-            theImage = _fileIcons[theFile.Extension] as Bitmap;
-
-            return theImage;
+            return _fileIcons[theFile.Extension] as Bitmap;
         }
 
         public Image GetThumbnail(FileInfo theFile)
@@ -91,10 +87,8 @@ namespace UltraMediaPlayer.Playlist
                 {
                     // The caller gets its own image decoded from a BMP stream rather than the
                     // resource object itself.
-                    Bitmap t = GetDefaultThumbnail();
-
                     MemoryStream ms = new MemoryStream();
-                    t.Save(ms, ImageFormat.Bmp);
+                    GetDefaultThumbnail().Save(ms, ImageFormat.Bmp);
                     theImage = Image.FromStream(ms);
                 }
             }

@@ -39,10 +39,8 @@ namespace UltraMediaPlayer.Playlist
             }
             else if (_list.View == UltraListViewStyle.Thumbnails && drawPhase == DrawPhase.AfterDrawImage && drawParams.Element is UltraListViewIconicImageAreaUIElement)
             {
-                UltraListViewItem theItem = null;
+                UltraListViewItem theItem = drawParams.Element.GetContext(typeof(UltraListViewItem)) as UltraListViewItem;
                 Image theImage = null;
-
-                theItem = drawParams.Element.GetContext(typeof(UltraListViewItem)) as UltraListViewItem;
 
                 if (theItem != null && _presenter != null)
                 {

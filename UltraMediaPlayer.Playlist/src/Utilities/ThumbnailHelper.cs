@@ -25,13 +25,9 @@ namespace UltraMediaPlayer.Playlist.Utilities
         private static Hashtable _exceptions = new Hashtable(); 
         public static Image GetDefaultThumbnail()
         {
-            Image theImage = null;
-
             MemoryStream ms = new MemoryStream();
             Resource1.DEFAULT.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
-            theImage = Image.FromStream(ms);
-
-            return theImage; 
+            return Image.FromStream(ms);
         }
 
         /// <summary>
@@ -47,8 +43,7 @@ namespace UltraMediaPlayer.Playlist.Utilities
 
             if (_exceptions.Contains(ext))
             {
-                theImage = GetDefaultThumbnail();
-                return theImage;
+                return GetDefaultThumbnail();
             }
 
             // An exception from opening the file is not caught here and reaches the caller.
