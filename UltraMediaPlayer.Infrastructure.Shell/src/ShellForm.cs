@@ -1,4 +1,3 @@
-using Infragistics.Win.UltraWinToolbars;
 namespace UltraMediaPlayer.Infrastructure.Shell
 {
     using System;
