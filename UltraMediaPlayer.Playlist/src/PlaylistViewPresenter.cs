@@ -87,9 +87,7 @@ namespace UltraMediaPlayer.Playlist
                 {
                     // The caller gets its own image decoded from a BMP stream rather than the
                     // resource object itself.
-                    MemoryStream ms = new MemoryStream();
-                    GetDefaultThumbnail().Save(ms, ImageFormat.Bmp);
-                    theImage = Image.FromStream(ms);
+                    theImage = ThumbnailHelper.GetDefaultThumbnail();
                 }
             }
             return theImage;
